@@ -117,13 +117,12 @@ namespace PRINOLIA
         /// </summary>
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            // Convert.ToUInt16 throws on an empty box or on values above 65535. The key filter
-            // only keeps out non-digits, and MaxLength 5 still allows 99999.
-            ushort m1timeout = Convert.ToUInt16(tbxM1Timeout.Text);
-            ushort m2timeout = Convert.ToUInt16(tbxM2Timeout.Text);
+            // Convert.ToUInt32 throws on an empty box. The key filter only keeps out non-digits,
+            // and MaxLength 5 still allows 99999.
+            uint m1timeout = Convert.ToUInt32(tbxM1Timeout.Text);
+            uint m2timeout = Convert.ToUInt32(tbxM2Timeout.Text);
 
-            // Values from 50001 up to 65535 parse as a ushort, so they are rejected here to keep
-            // the 0-50000 range shown on the form.
+            // Values above 50000 are rejected here to keep the 0-50000 range shown on the form.
             if (m1timeout > 50000)
             {
                 MessageBox.Show(this, "M1 timeout must be 0-50000", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -307,9 +306,8 @@ namespace PRINOLIA
             }
             else if (result == CmdResult.CMD_RESULT_FAILED)
             {
-                // labelConnectLight is set here without Invoke, unlike the success branch.
                 UpdateInfo(InfoType.INFO_TYPE_ERROR, "Connection Failed");
-                labelConnectLight.ForeColor = Color.Black;
+                this.Invoke(new Action(() => labelConnectLight.ForeColor = Color.Black));
             }
         }
 
@@ -320,9 +318,8 @@ namespace PRINOLIA
         {
             if (result == CmdResult.CMD_RESULT_SUCCESS)
             {
-                // The cast assumes the callback passes the version as a string on success. No
-                // separator is added after "Version".
-                UpdateInfo(InfoType.INFO_TYPE_NORMAL, "Version" +(string)ver);
+                // The cast assumes the callback passes the version as a string on success.
+                UpdateInfo(InfoType.INFO_TYPE_NORMAL, "Version: " + (string)ver);
             }
             else
             {
@@ -335,11 +332,10 @@ namespace PRINOLIA
         /// </summary>
         private void OnReadParams(CmdResult result, object data)
         {
-            // There is no return after the failure message, so the code below still runs on a
-            // failed read. The success text then overwrites the error text.
             if (result == CmdResult.CMD_RESULT_FAILED)
             {
                 UpdateInfo(InfoType.INFO_TYPE_ERROR, "Failed to Read Configuration Parameters");
+                return;
             }
 
             // The reply is indexed up to param[15], so it must hold at least 16 bytes in the same

@@ -17,6 +17,8 @@ namespace PRINOLIA.Tests
 
         public FormDriver()
         {
+            // Mono refuses a control's handle to other threads only when this is set.
+            Control.CheckForIllegalCrossThreadCalls = true;
             ManualResetEvent shown = new ManualResetEvent(false);
             ui = new Thread(() =>
             {

@@ -95,7 +95,7 @@ namespace PRINOLIA.Tests
         {
             using (FormDriver driver = ConnectedForm())
             {
-                driver.Press("btnReadVersion", "VersionV1.0-stand-in");
+                driver.Press("btnReadVersion", "Version: V1.0-stand-in");
             }
         }
 
@@ -131,6 +131,23 @@ namespace PRINOLIA.Tests
             {
                 hub.StopHub();
                 driver.Press("btnReadVersion", "Read Version Timeout");
+            }
+        }
+
+        [Fact]
+        public void FailedRepliesShowTheirErrorOnly()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                // Called on this thread, as CmdProcess's reader thread calls them.
+                driver.Do(() => driver.Get<Label>("labelConnectLight").ForeColor = Color.Red);
+                driver.Call("OnConnectResult", CmdResult.CMD_RESULT_FAILED, "");
+                Assert.Equal("Connection Failed", driver.Status());
+                Assert.Equal(Color.Black, driver.On(() => driver.Get<Label>("labelConnectLight").ForeColor));
+
+                driver.Call("OnReadParams", CmdResult.CMD_RESULT_FAILED, new byte[CmdProcess.PARAM_LENGTH]);
+                Assert.Equal("Failed to Read Configuration Parameters", driver.Status());
+                Assert.Equal(FACTORY, driver.Settings());
             }
         }
 
