@@ -170,19 +170,14 @@ namespace PRINOLIA
                 {
                     return null;
                 }
-                byte sum = 0;
-                for (int i = 1; i < length + 3; i++)
-                {
-                    sum += rxBuf[i];
-                }
-                if (sum != rxBuf[length + 3])
+                byte[] data = rxBuf.GetRange(3, length).ToArray();
+                if (Pack(rxBuf[1], data)[length + 3] != rxBuf[length + 3])
                 {
                     //校验和错误：起始字节是噪声，丢弃后重新找
                     rxBuf.RemoveAt(0);
                     continue;
                 }
                 cmd = rxBuf[1];
-                byte[] data = rxBuf.GetRange(3, length).ToArray();
                 rxBuf.RemoveRange(0, length + 4);
                 return data;
             }
