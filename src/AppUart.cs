@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.Ports;
 
 namespace PRINOLIA
@@ -75,17 +76,18 @@ namespace PRINOLIA
         }
 
         /// <summary>
-        /// 读取数据，返回读到的字节数，READ_TIMEOUT内无数据返回0；串口已关闭时抛出异常
+        /// 读取数据并追加到接收缓冲，READ_TIMEOUT内无数据时不追加；串口已关闭时抛出异常
         /// </summary>
-        protected int Read(byte[] buffer)
+        protected void Read(List<byte> rxBuf)
         {
+            byte[] buffer = new byte[256];
             try
             {
-                return port.Read(buffer, 0, buffer.Length);
+                int count = port.Read(buffer, 0, buffer.Length);
+                rxBuf.AddRange(new ArraySegment<byte>(buffer, 0, count));
             }
             catch (TimeoutException)
             {
-                return 0;
             }
         }
     }

@@ -190,22 +190,16 @@ namespace PRINOLIA
         private void ReadThread()
         {
             List<byte> rxBuf = new List<byte>();
-            byte[] buffer = new byte[256];
             while (isOpen && readThread == Thread.CurrentThread)
             {
-                int count;
                 try
                 {
-                    count = Read(buffer);
+                    Read(rxBuf);
                 }
                 catch (Exception)
                 {
                     //读的过程中串口被关闭
                     break;
-                }
-                for (int i = 0; i < count; i++)
-                {
-                    rxBuf.Add(buffer[i]);
                 }
 
                 byte cmd;

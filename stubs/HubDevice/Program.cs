@@ -35,14 +35,9 @@ namespace HubDevice
             }
             Console.WriteLine("HubDevice: listening on " + args[0]);
             List<byte> rxBuf = new List<byte>();
-            byte[] buffer = new byte[256];
             while (true)
             {
-                int count = hub.Read(buffer);
-                for (int i = 0; i < count; i++)
-                {
-                    rxBuf.Add(buffer[i]);
-                }
+                hub.Read(rxBuf);
                 byte cmd;
                 byte[] data;
                 while ((data = CmdProcess.Unpack(rxBuf, out cmd)) != null)
