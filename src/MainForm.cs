@@ -117,18 +117,19 @@ namespace PRINOLIA
         /// </summary>
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            // Convert.ToUInt32 throws on an empty box. The key filter only keeps out non-digits,
-            // and MaxLength 5 still allows 99999.
-            uint m1timeout = Convert.ToUInt32(tbxM1Timeout.Text);
-            uint m2timeout = Convert.ToUInt32(tbxM2Timeout.Text);
+            // An empty box or pasted text that is no number does not parse. The key filter only
+            // keeps out typed non-digits, and MaxLength 5 still allows 99999.
+            bool m1valid = uint.TryParse(tbxM1Timeout.Text, out uint m1timeout);
+            bool m2valid = uint.TryParse(tbxM2Timeout.Text, out uint m2timeout);
 
-            // Values above 50000 are rejected here to keep the 0-50000 range shown on the form.
-            if (m1timeout > 50000)
+            // What does not parse, and values above 50000, are rejected here to keep the 0-50000
+            // range shown on the form.
+            if (!m1valid || m1timeout > 50000)
             {
                 MessageBox.Show(this, "M1 timeout must be 0-50000", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (m2timeout > 50000)
+            if (!m2valid || m2timeout > 50000)
             {
                 MessageBox.Show(this, "M2 timeout must be 0-50000", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -72,6 +72,31 @@ namespace PRINOLIA.Tests
             Assert.Equal(expectedStatus, Status());
         }
 
+        /// <summary>
+        /// Clicks a button that should bring a modal "Error" message box, and closes the box.
+        /// </summary>
+        public void PressForError(string button)
+        {
+            bool closed = false;
+            Thread closer = new Thread(() =>
+            {
+                for (int i = 0; i < 100 && !closed; i++)
+                {
+                    Thread.Sleep(50);
+                    Form box = On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Error"));
+                    if (box != null)
+                    {
+                        box.Invoke(new Action(box.Close));
+                        closed = true;
+                    }
+                }
+            });
+            closer.Start();
+            Do(() => Get<Button>(button).PerformClick());
+            closer.Join();
+            Assert.True(closed, "no error message box");
+        }
+
         public bool[] CommandsEnabled()
         {
             return On(() => new[] { "btnRead", "btnWrite", "btnReadVersion", "btnReset" }.Select(b => Get<Button>(b).Enabled).ToArray());

@@ -121,6 +121,15 @@ namespace PRINOLIA.Tests
                 // Typed text that matches no item leaves SelectedIndex at -1.
                 driver.Do(() => driver.Get<ComboBox>("cbxM1Band").SelectedIndex = -1);
                 driver.Press("btnWrite", "Failed to Write Parameters");
+
+                // An empty timeout box is refused with a message, and nothing is sent.
+                foreach (string box in new[] { "tbxM1Timeout", "tbxM2Timeout" })
+                {
+                    driver.SetSettings(FACTORY);
+                    driver.Do(() => driver.Get<TextBox>(box).Text = "");
+                    driver.PressForError("btnWrite");
+                    Assert.Equal("Failed to Write Parameters", driver.Status());
+                }
             }
         }
 
