@@ -190,9 +190,9 @@ namespace PRINOLIA
         /// </summary>
         private void tbxTimeout_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and backspace (char 8) get through. Pasted text is not filtered by this
+            // Only digits and backspace get through. Pasted text is not filtered by this
             // handler.
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 8)
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)Keys.Back)
             {
                 // 消耗掉试图输入的数字以外的字符
                 e.Handled = true;
