@@ -136,7 +136,7 @@ namespace PRINOLIA
             }
 
             //组织参数
-            byte[] param = new byte[16];
+            byte[] param = new byte[CmdProcess.PARAM_LENGTH];
 
             //字节1-4: M1端口配置
             param[0] = (byte)cbxM1Band.SelectedIndex;    //设置波特率
